@@ -89,7 +89,8 @@ namespace UnityEngine
                 screen.Clear();
                 foreach (MonoBehaviour script in scripts) Call(script, "OnGUI");
                 foreach (GUIText text in scene.SelectMany(o => o.components).OfType<GUIText>()) screen.Add("Text " + text.text);
-                if (string.Join(" | ", screen) != shown) Console.WriteLine(shown = string.Join(" | ", screen));
+                string drawn = string.Join(" | ", screen);
+                if (drawn != shown) Console.WriteLine(shown = drawn);
                 scene.RemoveAll(destroyed.Contains);
                 destroyed.Clear();
                 Load();
@@ -120,7 +121,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Console.Error.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                Log(e.InnerException);
                 return null;
             }
         }
@@ -134,8 +135,14 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
+                Log(e);
             }
+        }
+
+        /// <summary>A script's exception goes to the log and the frame goes on, as in Unity.</summary>
+        static void Log(Exception e)
+        {
+            Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
         }
     }
 
