@@ -24,7 +24,7 @@ public class Projectile : MonoBehaviour {
 
         if(fireball == a)
         {
-            Network.Instantiate(explosion, transform.position, new Quaternion(0,0,0,0), 1); 
+            Network.Instantiate(explosion, transform.position, Quaternion.identity, 1); 
         }
 
         Destroy(this.gameObject);

@@ -113,7 +113,7 @@ public class JobTests
 
         Run("Loader", "", "Fire2", "hit=fireball(Clone),person(Clone)");
         Assert.Contains("RPC Damage(10) to Others", log);
-        Assert.NotNull(GameObject.Find("explosion(Clone)"));
+        Assert.Equal(Quaternion.identity, GameObject.Find("explosion(Clone)").transform.rotation);
         Assert.Null(GameObject.Find("fireball(Clone)"));
 
         Run("Loader", "", "E", "Fire2", "hit=iceball(Clone),person(Clone)");
