@@ -40,10 +40,9 @@ public class Fix : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        bool b = true;
         // Only frames inside a sampling window count. Outside a window this method returns at
         // once.
-        if (check == b)
+        if (check)
         {
             // The counter goes up before the filler work, so a frame counts even if the work below
             // throws partway through.
