@@ -9,7 +9,6 @@ public class Projectile : MonoBehaviour {
     public GameObject explosion;
 
     public void OnCollisionEnter(Collision collision) {
-        bool a = true;
         //target hits ground then destroyed
         if (collision.collider.gameObject == ground) {
             Destroy(this.gameObject);
@@ -22,7 +21,7 @@ public class Projectile : MonoBehaviour {
             networkView.RPC("Damage", RPCMode.Others, damage);
         }
 
-        if(fireball == a)
+        if(fireball)
         {
             Network.Instantiate(explosion, transform.position, Quaternion.identity, 1); 
         }
